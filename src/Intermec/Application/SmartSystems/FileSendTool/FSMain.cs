@@ -226,7 +226,7 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 			setAlwaysUseXmlNode( AlwaysUseChkBx.Checked );
 			ThreadStart ths = new ThreadStart( startSendFileThread );
 			System.Threading.Thread sendFileThread = new System.Threading.Thread( ths );
-			sendFileThread.Start();
+			InProgForm.Shown += delegate { sendFileThread.Start(); };
 				
 			InProgForm.Activate();
 			// ShowDialog blocks here until the worker closes the progress form.
@@ -315,7 +315,7 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 				{
 					stat = m_ssapi.FileCopy( m_file, dest + "\\" + filename, m_device, SS_FTM_Mode.Mode_pc2dev, m_FTTimeout );
 					
-					InProgForm.Close();
+					InProgForm.Invoke( new MethodInvoker( InProgForm.Close ) );
 				}
 				catch( Exception e )
 				{
@@ -349,6 +349,7 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 				{
 					MessageBox.Show( "Unknown Error connecting to SmartSystems Transport.", "FileSend Tool" );
 				}
+				InProgForm.Invoke( new MethodInvoker( InProgForm.Close ) );
 				this.Close();
 				return;
 			}
