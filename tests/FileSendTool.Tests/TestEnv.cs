@@ -18,7 +18,7 @@ namespace Intermec.Application.SmartSystems.FileSendTool.Tests
 	public class TestEnv : IDisposable
 	{
 		public const string Device = "DEV1";
-		public const string DevType = "CK7X";
+		public const string DevType = "Scanner";
 		public readonly string Dir = Path.Combine( Path.GetTempPath(), "fst-" + Guid.NewGuid().ToString( "N" ) );
 		public readonly string PcFile;
 		public readonly string History;
