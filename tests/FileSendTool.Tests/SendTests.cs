@@ -40,6 +40,9 @@ namespace Intermec.Application.SmartSystems.FileSendTool.Tests
 			using( TestEnv env = new TestEnv() )
 			{
 				env.WriteHistory( "<Destination>\\A</Destination><Destination>\\B</Destination><AlwaysUse>False</AlwaysUse>" );
+				// The send thread may use the window only through its own thread, as a debugger on
+				// Windows checks. No dialog opens here: Mono's dialogs on the send thread touch it too.
+				Control.CheckForIllegalCrossThreadCalls = true;
 				FSMain form = env.Open();
 				ComboBox box = TestEnv.Get<ComboBox>( form, "DestinationCB" );
 				Assert.Equal( new object[] { "\\A", "\\B" }, new System.Collections.ArrayList( box.Items ).ToArray() );

@@ -38,6 +38,7 @@ namespace Intermec.Application.SmartSystems.FileSendTool.Tests
 
 		public void Dispose()
 		{
+			Control.CheckForIllegalCrossThreadCalls = false;
 			foreach( System.Threading.Timer t in m_watchers )
 			{
 				t.Dispose();

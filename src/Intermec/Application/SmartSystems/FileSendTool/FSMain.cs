@@ -180,11 +180,12 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 				Microsoft.Win32.RegistryKey hklm = Microsoft.Win32.Registry.LocalMachine;
 				Microsoft.Win32.RegistryKey par_key = hklm.OpenSubKey( strKeyPath );
 				path = (string)par_key.GetValue( "RootPath" );
+				par_key.Close();
 			}
 			catch
 			{
-				// Without the registry root path, help is unavailable and the history file is a
-				// fresh relative-path document.
+				// Without the registry root path, help is unavailable and the history file is
+				// FileSendTool.xml in the current folder, loaded below like the server's.
 				path = "";
 				
 				// Don't error out, just don't show the nice documentation
@@ -193,7 +194,6 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 				m_xml = new XmlDocument();
 				
 				createXML();
-				return true;
 			}
 			
 			m_xmlFile = path + "FileSendTool.xml";
@@ -262,7 +262,8 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 	
 		private void startSendFileThread()
 		{
-			string dest =  DestinationCB.Text.ToString();
+			string dest = "";
+			onUiThread( delegate { dest = DestinationCB.Text.ToString(); } );
 			
 			// One trailing backslash is dropped because a separator is added before the file name,
 			// so "\\Temp\\" becomes "\\Temp".
@@ -271,6 +272,22 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 				dest = dest.Remove( dest.LastIndexOf( "\\" ) );
 			}
 			sendFileCmd( dest );
+		}
+	
+		/// <summary>
+		/// Runs a call on the thread that owns the window. Without a window handle, as when
+		/// AlwaysUse sends from the constructor, it runs on the calling thread.
+		/// </summary>
+		private void onUiThread( MethodInvoker call )
+		{
+			if( InvokeRequired )
+			{
+				Invoke( call );
+			}
+			else
+			{
+				call();
+			}
 		}
 	
 		public void sendFileCmd( string dest )
@@ -322,7 +339,8 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 					MessageBox.Show( "Exception " + e.ToString() + " occurred sending file to " + m_device, "FileSend Tool" );
 					
 					m_ssapi.Disconnect();
-					this.Close();
+					InProgForm.Invoke( new MethodInvoker( InProgForm.Close ) );
+					onUiThread( Close );
 					return;
 				}
 				
@@ -350,7 +368,7 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 					MessageBox.Show( "Unknown Error connecting to SmartSystems Transport.", "FileSend Tool" );
 				}
 				InProgForm.Invoke( new MethodInvoker( InProgForm.Close ) );
-				this.Close();
+				onUiThread( Close );
 				return;
 			}
 			
@@ -372,8 +390,8 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 			
 			// The destination is stored after the send, and the file is saved only if a node
 			// changed.
-			setXmlDestNode();
-			Close();
+			onUiThread( setXmlDestNode );
+			onUiThread( Close );
 			if( m_bXmlChanged )
 			{
 				m_xml.Save( m_xmlFile );
