@@ -24,7 +24,7 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 			this.label3 = new System.Windows.Forms.Label();
 			this.DeviceTypeStaticTxt = new System.Windows.Forms.Label();
 			this.DeviceTypeText = new System.Windows.Forms.Label();
-			this.DestinationText = new System.Windows.Forms.Label();
+			this.DeviceText = new System.Windows.Forms.Label();
 			this.btnCancel = new System.Windows.Forms.Button();
 			this.FileText = new System.Windows.Forms.TextBox();
 			this.menuStrip1 = new System.Windows.Forms.MenuStrip();
@@ -106,12 +106,12 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 			this.DeviceTypeText.Size = new System.Drawing.Size( 223, 13 );
 			this.DeviceTypeText.TabIndex = 9;
 			// 
-			// DestinationText
+			// DeviceText
 			// 
-			this.DestinationText.Location = new System.Drawing.Point( 109, 66 );
-			this.DestinationText.Name = "DestinationText";
-			this.DestinationText.Size = new System.Drawing.Size( 223, 13 );
-			this.DestinationText.TabIndex = 11;
+			this.DeviceText.Location = new System.Drawing.Point( 109, 66 );
+			this.DeviceText.Name = "DeviceText";
+			this.DeviceText.Size = new System.Drawing.Size( 223, 13 );
+			this.DeviceText.TabIndex = 11;
 			// 
 			// btnCancel
 			// 
@@ -174,7 +174,7 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 			this.ClientSize = new System.Drawing.Size( 380, 264 );
 			this.Controls.Add( this.FileText );
 			this.Controls.Add( this.btnCancel );
-			this.Controls.Add( this.DestinationText );
+			this.Controls.Add( this.DeviceText );
 			this.Controls.Add( this.DeviceTypeText );
 			this.Controls.Add( this.DeviceTypeStaticTxt );
 			this.Controls.Add( this.label3 );
@@ -204,7 +204,7 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.Label DeviceTypeStaticTxt;
 		private System.Windows.Forms.Label DeviceTypeText;
-		private System.Windows.Forms.Label DestinationText;
+		private System.Windows.Forms.Label DeviceText;
 		private System.Windows.Forms.Button btnCancel;
 		private System.Windows.Forms.TextBox FileText;
 		private System.Windows.Forms.MenuStrip menuStrip1;

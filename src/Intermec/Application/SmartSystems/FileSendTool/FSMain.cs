@@ -101,7 +101,7 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 		public void setDlg()
 		{
 			getDestFromXML();
-			DestinationText.Text = m_device;
+			DeviceText.Text = m_device;
 			DeviceTypeText.Text = m_devType;
 			FileText.Text = m_file;
 		}
