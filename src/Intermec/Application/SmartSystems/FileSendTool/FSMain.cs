@@ -49,9 +49,8 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 			// roles, so no device fields are set.
 			if( localInit() )
 			{
-				string pid2 = System.Diagnostics.Process.GetCurrentProcess().Id.ToString( "x" );
 				// The process id in hex makes the client name unique per running instance.
-				m_ssapi = new SS_ApiEx( "FileSend" + pid2 );
+				m_ssapi = new SS_ApiEx( "FileSend" + System.Diagnostics.Process.GetCurrentProcess().Id.ToString( "x" ) );
 
 				m_device = deviceInfo[0];
 				m_devType = deviceInfo[1];
@@ -126,8 +125,8 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 				// Reset and MoveNext are needed to reread the first child after the loop.
 				kids.Reset();
 				kids.MoveNext();
-				XmlNode kid2 = (XmlNode)kids.Current;
-				DestinationCB.SelectedItem = kid2.InnerText;
+				XmlNode first = (XmlNode)kids.Current;
+				DestinationCB.SelectedItem = first.InnerText;
 			}
 		}
 	
@@ -325,8 +324,8 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 			if( m_connected )
 			{
 				// With no backslash LastIndexOf gives -1, so the whole path is used as the name.
-				int Len  = m_file.LastIndexOf( "\\" );
-				string filename = m_file.Substring( Len + 1 );
+				int lastBackslash = m_file.LastIndexOf( "\\" );
+				string filename = m_file.Substring( lastBackslash + 1 );
 				
 				try
 				{
