@@ -134,11 +134,11 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 		{
 			// Only a destination not already listed is stored, prepended so it becomes the default
 			// next time.
-			if( DestinationCB.FindStringExact( DestinationCB.Text.ToString() ) == -1 )
+			if( DestinationCB.FindStringExact( DestinationCB.Text ) == -1 )
 			{
 				XmlNode node = getXmlFileNode();
 				XmlElement subNode = m_xml.CreateElement( "Destination" );
-				subNode.InnerText = DestinationCB.Text.ToString();
+				subNode.InnerText = DestinationCB.Text;
 				if( node != null )
 				{
 					setXmlFileNode();
@@ -223,8 +223,7 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 			DestinationCB.Enabled = false;
 			
 			setAlwaysUseXmlNode( AlwaysUseChkBx.Checked );
-			ThreadStart ths = new ThreadStart( startSendFileThread );
-			System.Threading.Thread sendFileThread = new System.Threading.Thread( ths );
+			Thread sendFileThread = new Thread( startSendFileThread );
 			InProgForm.Shown += delegate { sendFileThread.Start(); };
 				
 			InProgForm.Activate();
@@ -234,7 +233,7 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 	
 		private bool validateDestination()
 		{
-			string dest =  DestinationCB.Text.ToString();
+			string dest =  DestinationCB.Text;
 			char[] invchars = System.IO.Path.GetInvalidPathChars();
 			// Checks run in order: empty, invalid characters, then not rooted, each refocusing the
 			// box.
@@ -262,7 +261,7 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 		private void startSendFileThread()
 		{
 			string dest = "";
-			onUiThread( delegate { dest = DestinationCB.Text.ToString(); } );
+			onUiThread( delegate { dest = DestinationCB.Text; } );
 			
 			// One trailing backslash is dropped because a separator is added before the file name,
 			// so "\\Temp\\" becomes "\\Temp".
@@ -316,7 +315,7 @@ namespace Intermec.Application.SmartSystems.FileSendTool
 						break;
 				}
 			}
-			catch (Exception ex)
+			catch( Exception )
 			{
 				m_connected = false;
 			}
